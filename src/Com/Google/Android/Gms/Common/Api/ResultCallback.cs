@@ -1,0 +1,11 @@
+namespace Com.Google.Android.Gms.Common.Api
+{
+	/// <summary>
+	/// R is limited to Result, so every callback can read getStatus.
+	/// </summary>
+	public interface ResultCallback<R> where R:Result
+	{
+		void onResult  (R result);
+
+	}
+}

@@ -1,0 +1,322 @@
+using UnityEngine;
+
+/// <summary>
+/// Draggable digit cube. The digit is the fifth character of this object's tag, so the tag must
+/// have at least five characters and a digit at index 4, or int.Parse and Substring throw on a drop
+/// onto a slot.
+/// </summary>
+public class dragbox00 : MonoBehaviour {
+	
+	float temps;
+	private Vector3 OriginalPosition;
+	private Vector3 CurrentPosition;
+	private bool dragStart;
+	private bool cubeOptionState;
+	private bool timeState;
+	private int cubeInBox;
+	
+	public GameObject mainGame;
+	
+	private bool stateSlot1Local;
+	private bool stateSlot2Local;
+	private bool stateSlot3Local;
+	private bool stateSlot4Local;
+	
+	public GameObject slot1;
+	public GameObject slot2;
+	public GameObject slot3;
+	public GameObject slot4;
+	
+	
+	private Vector3 slot1Pos;
+	private Vector3 slot2Pos;
+	private Vector3 slot3Pos;
+	private Vector3 slot4Pos;
+	
+	
+	
+	private float t0;
+	private float distance = 9.0f;
+	
+
+	// Use this for initialization
+	void Start () {
+		// Captured once at start; every rejected drop and every tap returns the cube here.
+		OriginalPosition = transform.position;
+		cubeInBox = 0;
+				
+		// Each slot tag must exist in the scene when Start runs, or the position read on the next
+		// line throws.
+		slot1 = GameObject.FindGameObjectWithTag("slot1");
+		slot1Pos = slot1.transform.position;
+		slot2 = GameObject.FindGameObjectWithTag("slot2");
+		slot2Pos = slot2.transform.position;
+		slot3 = GameObject.FindGameObjectWithTag("slot3");
+		slot3Pos = slot3.transform.position;
+		
+		slot4 = GameObject.FindGameObjectWithTag("slot4"); 
+		slot4Pos = slot4.transform.position;
+		
+	}
+	
+	void OnMouseDrag()
+	{
+		CurrentPosition = transform.position;
+		// t0 is stamped only on the first drag frame of a press; OnMouseUp and clearToPostion
+		// reset timeState so the next press starts a fresh timer.
+		if(!timeState){
+			t0 = Time.time;
+			timeState = true;
+		}
+		// For the first 0.1 seconds the cube does not follow the pointer, so a short tap never
+		// moves it and OnMouseUp can treat it as a mark toggle.
+		if((Time.time - t0) > 0.1f){
+			GetComponentInChildren<cube_not_in>().setVisible(false);
+			// The z of 9 is the distance in front of the camera at which the pointer is turned
+			// into a world point.
+			Vector3 mousePosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
+			Vector3 objPosition = Camera.main.ScreenToWorldPoint(mousePosition);
+			transform.position = objPosition;
+		}
+		
+	}
+
+	void OnMouseUp(){
+		Debug.Log("Time.time:" + Time.time + " ,our time: " + t0);
+		// A release within 0.1 seconds of the first drag frame counts as a tap: the cube goes home
+		// and its mark flips. A press with no drag frames leaves t0 at 0, so it is measured from
+		// the start of the game and counts as a drag.
+		if((Time.time - t0) <= 0.1f){
+			transform.position = OriginalPosition;
+			timeState = false;
+			if(!cubeOptionState){
+				GetComponentInChildren<cube_not_in>().setVisible(true);
+				cubeOptionState = true;
+				Debug.Log("X Status ENABLED and time : " + t0);
+			}else{
+				GetComponentInChildren<cube_not_in>().setVisible(false);
+				cubeOptionState = false;
+				Debug.Log("X Status DISABLED and time : " + t0);
+			}
+		}else{
+			string slot1Name = string.Empty;
+			string slot2Name = string.Empty;
+			string slot3Name = string.Empty;
+			string slot4Name = string.Empty;
+			string slotNameCollider = string.Empty;
+			
+			BoxCollider2D boxCollider = GetComponent<BoxCollider2D>();
+			// OverlapAreaAll also returns this cube's own collider, which is why only more than
+			// one hit can mean a slot was found.
+			Collider2D[] colliders = Physics2D.OverlapAreaAll(boxCollider.bounds.min, boxCollider.bounds.max);
+			
+			
+			if(colliders.Length > 1)
+			{
+				Debug.Log( string.Format("Found {0} overlapping object(s)", colliders.Length - 1) );
+				foreach(Collider2D col in colliders){
+					Debug.Log("COLLIDER is >> " + col.tag);
+					// Any tag containing "slot" is considered, but only the four exact slot tags
+					// are recorded; several slots can be recorded at once.
+					if(col.tag.ToString().Contains("slot")){
+						slotNameCollider = col.tag.ToString();
+						if(slotNameCollider == "slot1"){
+							slot1Name = slotNameCollider;
+						}else if(slotNameCollider == "slot2"){
+							slot2Name = slotNameCollider;
+						}else if(slotNameCollider == "slot3"){
+							slot3Name = slotNameCollider;
+						}else if(slotNameCollider == "slot4"){
+							slot4Name = slotNameCollider;
+						}
+					}
+				}
+			}
+			
+			
+			// The main game object is looked up on every drop, so it must carry the mainGame tag
+			// whenever a drop happens.
+			mainGame = GameObject.FindWithTag("mainGame"); 
+			
+			
+			
+			
+			
+			stateSlot1Local = mainGame.GetComponent<main_game_play>().getStateSlot1();
+			
+			Debug.Log("stateSlot1 OLD = " + stateSlot1Local);
+			
+			stateSlot2Local = mainGame.GetComponent<main_game_play>().getStateSlot2();
+			
+			Debug.Log("stateSlot2 OLD = " + stateSlot2Local);
+			
+			stateSlot3Local = mainGame.GetComponent<main_game_play>().getStateSlot3();
+			
+			Debug.Log("stateSlot3 OLD = " + stateSlot3Local);
+			
+			stateSlot4Local = mainGame.GetComponent<main_game_play>().getStateSlot4();
+			
+			Debug.Log("stateSlot4 OLD = " + stateSlot4Local);
+			
+			
+			// Slots are tried in order 1 to 4, and the first free slot under the cube wins, so a
+			// cube covering slots 1 and 2 goes to slot 1 when it is free.
+			if(!stateSlot1Local && slot1Name == "slot1"){
+				// A zero cube dropped on a free slot 1 only goes home; the else branch below is
+				// not reached, so no slots are cleared.
+				if(int.Parse(tag.Substring(4,1).ToString()) > 0){
+					// z is fixed at -2 so the placed cube sits in front of the slot rather than at
+					// the slot's own depth.
+					slot1Pos.z = -2.0f;
+					transform.position = slot1Pos;
+					cubeInBox = 1;
+					
+					// Placing a cube marks only this slot as taken and marks the other three free,
+					// so only the latest placed slot counts as occupied.
+					mainGame.GetComponent<main_game_play>().setStateSlot1(true);
+					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
+					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
+					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
+					
+					stateSlot1Local = mainGame.GetComponent<main_game_play>().getStateSlot1();
+					
+					Debug.Log("stateSlot1 NEW = " + stateSlot1Local);
+					
+					Debug.Log("this OBJECT is " + tag);
+					
+					
+					// Example: a tag whose fifth character is 7 stores 7 in slot 1.
+					mainGame.GetComponent<main_game_play>().setValueSlot(1,int.Parse(tag.Substring(4,1).ToString()));
+				}else{
+					transform.position = OriginalPosition;
+				}
+				
+			}else if(!stateSlot2Local && slot2Name == "slot2"){
+				slot2Pos.z = -2.0f;
+				transform.position = slot2Pos;
+				cubeInBox = 2;
+
+				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot2(true);
+				mainGame.GetComponent<main_game_play>().setStateSlot3(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot4(false);				
+				
+				stateSlot2Local = mainGame.GetComponent<main_game_play>().getStateSlot2();
+				
+				Debug.Log("stateSlot2 NEW = " + stateSlot2Local);
+				
+				
+				mainGame.GetComponent<main_game_play>().setValueSlot(2,int.Parse(tag.Substring(4,1).ToString()));
+				
+			}else if(!stateSlot3Local && slot3Name == "slot3"){
+				slot3Pos.z = -2.0f;
+				transform.position = slot3Pos;
+				cubeInBox = 3;
+				
+				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot2(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot3(true);
+				mainGame.GetComponent<main_game_play>().setStateSlot4(false);				
+				
+							
+				stateSlot3Local = mainGame.GetComponent<main_game_play>().getStateSlot3();
+				
+				Debug.Log("stateSlot3 NEW = " + stateSlot3Local);
+				
+
+				mainGame.GetComponent<main_game_play>().setValueSlot(3,int.Parse(tag.Substring(4,1).ToString()));
+				
+			}else if(!stateSlot4Local && slot4Name == "slot4"){
+				slot4Pos.z = -2.0f;
+				transform.position = slot4Pos;
+				cubeInBox = 4;
+				
+				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot2(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot3(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot4(true);				
+				
+				
+				stateSlot4Local = mainGame.GetComponent<main_game_play>().getStateSlot4();
+				
+				Debug.Log("stateSlot4 NEW = " + stateSlot4Local);
+				
+
+				mainGame.GetComponent<main_game_play>().setValueSlot(4,int.Parse(tag.Substring(4,1).ToString()));
+				
+			}else{
+				// Reached when no free slot is under the cube, including a drop onto a taken slot.
+				// Every taken slot is cleared to free with value 0, not just the one this cube was
+				// in.
+				transform.position = OriginalPosition;
+				
+				
+				Debug.Log("stateSlot1 FINAL = " + stateSlot1Local);
+				
+				Debug.Log("stateSlot2 FINAL = " + stateSlot2Local);
+				
+				Debug.Log("stateSlot3 FINAL = " + stateSlot3Local);
+				
+				Debug.Log("stateSlot4 FINAL = " + stateSlot4Local);
+				
+				
+				if(mainGame.GetComponent<main_game_play>().getStateSlot1()){
+					mainGame.GetComponent<main_game_play>().setStateSlot1(false);
+					mainGame.GetComponent<main_game_play>().setValueSlot(1,0);
+					// The mark is hidden and reset here, so a cleared cube starts its next tap
+					// from the unmarked state.
+					GetComponentInChildren<cube_not_in>().setVisible(false);
+					cubeOptionState = false;
+				}
+				
+				if(mainGame.GetComponent<main_game_play>().getStateSlot2()){
+					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
+					mainGame.GetComponent<main_game_play>().setValueSlot(2,0);
+					GetComponentInChildren<cube_not_in>().setVisible(false);
+					cubeOptionState = false;
+				}
+				
+				if(mainGame.GetComponent<main_game_play>().getStateSlot3()){
+					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
+					mainGame.GetComponent<main_game_play>().setValueSlot(3,0);
+					GetComponentInChildren<cube_not_in>().setVisible(false);
+					cubeOptionState = false;
+				}
+				
+				if(mainGame.GetComponent<main_game_play>().getStateSlot4()){
+					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
+					mainGame.GetComponent<main_game_play>().setValueSlot(4,0);
+					GetComponentInChildren<cube_not_in>().setVisible(false);
+					cubeOptionState = false;
+				}
+			}
+				
+			// Read after the slot updates so the logged number reflects this drop.
+			string finalNumber = mainGame.GetComponent<main_game_play>().getEstimationNumber().ToString();
+			
+			Debug.Log("FINAL NUMBER = " + finalNumber);
+			
+			
+		}
+		
+
+		// Reset on every release so the next press restarts the tap timer.
+		t0 = 0.0f;
+		timeState = false;
+                
+	}
+
+
+
+	/// <summary>
+	/// Sends the cube home and resets the tap timer without touching slot state or the mark.
+	/// </summary>
+	public void clearToPostion(){
+		transform.position = OriginalPosition;
+		t0 = 0.0f;
+		timeState = false;
+	}
+
+
+
+}

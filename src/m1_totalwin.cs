@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows the saved mode 1 win count; an unset key shows 0.
+/// </summary>
+public class m1_totalwin : MonoBehaviour {
+
+	public Text UItxtBestScore;
+
+	// Use this for initialization
+	void Start () {
+		int totalWin = PlayerPrefs.GetInt("m1_gameWin");
+
+		UItxtBestScore = GetComponent<Text>();
+		UItxtBestScore.text = totalWin.ToString();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class open_leaderboard1 : MonoBehaviour
+{
+	private GameObject mainGame;
+	public Sprite sp1;
+	public Sprite sp2;
+	private SpriteRenderer sr;
+	// Use this for initialization
+	void Start()
+	{
+		// The mainGame field is set here but is not read in this class.
+		mainGame = GameObject.FindWithTag ("MainCamera");
+		sr = gameObject.GetComponent<SpriteRenderer>();
+		sr.sprite = sp1;
+	}
+	
+	// Update is called once per frame
+	void Update()
+	{
+	
+	}
+
+	void OnMouseDown()
+	{
+		sr.sprite = sp2;
+	}
+
+	void OnMouseUp()
+	{
+		sr.sprite = sp1;
+        // Restores the normal sprite before opening the leaderboard of the first mode.
+        GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI("LEADERBOARD_ID_1");
+    }
+}
