@@ -1,4 +1,5 @@
 using UnityEngine;
+using GooglePlayGames;
 
 public class main_menu : MonoBehaviour
 {
@@ -7,6 +8,10 @@ public class main_menu : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
+		PlayGamesPlatform.Activate();
+		Social.localUser.Authenticate((bool success) => {
+			Debug.Log ("GOOGLE PLAY GAMES SIGN-IN : " + success);
+		});
 	}
 	
 	// Update is called once per frame
