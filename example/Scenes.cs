@@ -69,11 +69,13 @@ public static class Scenes
 		Camera();
 		GameObject mainGame = Make("mainGame", 0, 8, null, "mainGame", false);
 		Component game = Add(mainGame, p3 + "main_game_play");
+		game.GetType().GetField("gameMode").SetValue(game, gameMode);
 		Add<target_number>(mainGame);
 		Add<admob_01>(mainGame);
 
+		// Slots 1.5 apart: a cube dropped between two of them overlaps both.
 		for (int i = 1; i <= digits; i++)
-			Make("slot" + i, 2 * i - digits - 1, 2, null, "slot" + i).AddComponent<BoxCollider2D>();
+			Make("slot" + i, 1.5f * i - 0.75f * (digits + 1), 2, null, "slot" + i).AddComponent<BoxCollider2D>();
 		for (int d = 0; d <= 9; d++)
 		{
 			int place = (d + 9) % 10;

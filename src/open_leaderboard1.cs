@@ -30,6 +30,6 @@ public class open_leaderboard1 : MonoBehaviour
 	{
 		sr.sprite = sp1;
         // Restores the normal sprite before opening the leaderboard of the first mode.
-        GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI("LEADERBOARD_ID_1");
+        GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI("CgkIwvqqgNYKEAIQAA");
     }
 }

@@ -27,6 +27,6 @@ public class open_leaderboard2 : MonoBehaviour
 	{
 		sr.sprite = sp1;
         // Restores the normal sprite before opening the leaderboard of the second mode.
-        GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI("LEADERBOARD_ID_2");
+        GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI("CgkIwvqqgNYKEAIQCQ");
     }
 }

@@ -14,7 +14,7 @@ namespace UnityEngine
 		public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
 		public override bool Equals(object other) => other is Vector3 v && this == v;
 		public override int GetHashCode() => (x, y, z).GetHashCode();
-		public override string ToString() => "(" + x.ToString("0.0") + ", " + y.ToString("0.0") + ", " + z.ToString("0.0") + ")";
+		public override string ToString() => "(" + x.ToString("0.##") + ", " + y.ToString("0.##") + ", " + z.ToString("0.##") + ")";
 	}
 
 	public struct Bounds
