@@ -74,19 +74,19 @@ public static class Play
 
 	public static void Win() { Guess(Secret()); }
 
-	/// <summary>Guesses that are not the secret: the secret's digits in other orders, no 0 first.</summary>
+	/// <summary>Twelve guesses of different digits, no 0 first, that are not the secret.</summary>
 	public static List<int[]> WrongGuesses()
 	{
-		int[] s = Secret();
-		IEnumerable<int[]> orders = new[] { new int[0] };
-		for (int i = 0; i < s.Length; i++)
-			orders = orders.SelectMany(o => s.Where(d => !o.Contains(d)).Select(d => o.Append(d).ToArray()));
-		return orders.Where(o => o[0] != 0 && !o.SequenceEqual(s)).ToList();
+		int[] secret = Secret();
+		IEnumerable<int[]> guesses = new[] { new int[0] };
+		for (int i = 0; i < secret.Length; i++)
+			guesses = guesses.SelectMany(g => Enumerable.Range(0, 10).Where(d => !g.Contains(d) && (g.Length > 0 || d > 0)).Select(d => g.Append(d).ToArray()));
+		return guesses.Where(g => !g.SequenceEqual(secret)).Take(12).ToList();
 	}
 
 	/// <summary>Twelve wrong guesses: the game is lost.</summary>
 	public static void Lose()
 	{
-		foreach (int[] guess in WrongGuesses().Take(12)) Guess(guess);
+		foreach (int[] guess in WrongGuesses()) Guess(guess);
 	}
 }
