@@ -9,8 +9,10 @@ public class ThreeDigitTests
 	{
 		Play.Start("load game_play_plus3", "wait 5", "drag cube4 slot3", "click cube4");
 		Assert.True(Play.AtHome("cube4"));
-		Play.Do("drag cube4 slot3", "click clear", "drag cube5 slot1", "click submit");
+		Play.Do("drag cube4 slot3", "click clear", "drag cube0 slot1", "drag cube5 slot2", "drag cube6 slot2", "click submit");
 		Assert.True(Play.AtHome("cube4"));
+		Assert.True(Play.AtHome("cube0"));
+		Assert.True(Play.AtHome("cube6"));
 		Assert.Equal("   EMPTY TRY", Play.Text("errorText"));
 		Play.Do("click errorClose");
 
