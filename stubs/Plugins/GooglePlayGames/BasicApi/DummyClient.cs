@@ -1,5 +1,6 @@
 // Stand-in for the Google Play Games service: the client that signs the player in on this machine and
-// keeps, for the run, the best score of each leaderboard and the progress of each achievement.
+// keeps, for the run, the best score of each leaderboard and the progress of each achievement. Also the
+// device's client, which is not rebuilt, and the plugin types that no job uses, as empty declarations.
 using System;
 using System.Collections.Generic;
 using System.Linq;
