@@ -28,11 +28,13 @@ public static class Player
 		Engine.Release();
 	}
 
-	/// <summary>Presses on the object and moves the pointer to the target over 0.2 s, then releases.</summary>
-	public static void Drag(string name, string target)
+	public static void Drag(string name, string target) { DragTo(name, Find(target).transform.position); }
+
+	/// <summary>Presses on the object and moves the pointer to the point over 0.2 s, then releases.</summary>
+	public static void DragTo(string name, Vector3 end)
 	{
 		GameObject from = Find(name);
-		Vector3 start = from.transform.position, end = Find(target).transform.position;
+		Vector3 start = from.transform.position;
 		Engine.Press(from);
 		for (int step = 1; step <= 4; step++)
 		{

@@ -19,13 +19,13 @@ public class BoardTests
 	{
 		Play.Start("click start_new_game");
 		float between = (Play.Position("slot1").x + Play.Position("slot2").x) / 2;
-		Play.DropAt("cube0", between, 2);
+		Player.DragTo("cube0", new Vector3(between, 2, 0));
 		Assert.True(Play.AtHome("cube0"));
 		Play.Do("drag cube0 slot1");
 		Assert.True(Play.AtHome("cube0"));
-		Play.DropAt("cube7", between, 2);
+		Player.DragTo("cube7", new Vector3(between, 2, 0));
 		Assert.True(InSlot("cube7", "slot1"));
-		Play.DropAt("cube8", between, 2);
+		Player.DragTo("cube8", new Vector3(between, 2, 0));
 		Assert.True(InSlot("cube8", "slot2"));
 	}
 

@@ -63,15 +63,6 @@ public static class Play
 		Do("click submit");
 	}
 
-	/// <summary>Drags a cube to a point of the board, as a finger would.</summary>
-	public static void DropAt(string cube, float x, float y)
-	{
-		Engine.Press(Player.Find(cube));
-		Engine.MovePointer(new Vector3(x, y, 0));
-		for (int frame = 0; frame < 4; frame++) Engine.Frame(0.05f);
-		Engine.Release();
-	}
-
 	public static void Win() { Guess(Secret()); }
 
 	/// <summary>Twelve guesses of different digits, no 0 first, that are not the secret.</summary>
