@@ -178,7 +178,7 @@ public class timer_back : MonoBehaviour {
 				
 				digit_t = j+1;
 				
-				if (value_e == value_t) {
+				if (value_e == value_t && tmp_estimation != 9999) {
 					if (digit_e == digit_t) {
 						plus++;
 					} else {

@@ -15,7 +15,8 @@ public class GameEndTests
 	[Fact]
 	public void TimerModeCountsDownScoresAMissedTurnAndAGuessResetsIt()
 	{
-		Play.Start("click start_time_mode", "wait 3.5");
+		// A secret with a 9: a missed turn, stored as 9999, still matches no digit.
+		do Play.Start("click start_time_mode", "wait 3.5"); while (!Play.Secret().Contains(9));
 		Assert.Equal("10", Play.Text("timerText"));
 		Assert.Equal("sTimer3", Play.Sprite("timer_bg"));
 
@@ -25,6 +26,8 @@ public class GameEndTests
 		Assert.Equal("13", Play.Text("timerText"));
 		Play.Do("wait 13");
 		Assert.Equal("  MISSED", Play.Text("historytext02"));
+		Assert.Equal("srRes0", Play.Sprite("result_plus"));
+		Assert.Equal("srRes0", Play.Sprite("result_minus"));
 		Assert.Equal(2, Play.Turn());
 	}
 
