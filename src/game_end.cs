@@ -180,9 +180,9 @@ public class game_end : MonoBehaviour {
 			//achievement for beginner
 			if (Social.localUser.authenticated) {
 
-				// Fires only on exactly the tenth game, so a failed or unauthenticated report is
-				// never retried later.
-				if (numberTotalPlay == 10 && PlayerPrefs.GetInt ("p_m2_ach_beginner") != 1) {
+				// Fires from the tenth game until a report succeeds, so a failed report is retried
+				// after a later game.
+				if (numberTotalPlay >= 10 && PlayerPrefs.GetInt ("p_m2_ach_beginner") != 1) {
 					Social.ReportProgress ("CgkIwvqqgNYKEAIQDA", 100.0f, (bool success) => {
 						if (success) {
 							PlayerPrefs.SetInt ("p_m2_ach_beginner", 1);
@@ -199,7 +199,7 @@ public class game_end : MonoBehaviour {
 
 			//achievement for beginner
 			if (Social.localUser.authenticated 			) {
-				if (numberTotalPlay == 10 && PlayerPrefs.GetInt ("p_m1_ach_beginner") != 1) {
+				if (numberTotalPlay >= 10 && PlayerPrefs.GetInt ("p_m1_ach_beginner") != 1) {
 					Social.ReportProgress ("CgkIwvqqgNYKEAIQAg", 100.0f, (bool success) => {
 						if (success) {
 							PlayerPrefs.SetInt ("p_m1_ach_beginner", 1);
@@ -216,16 +216,16 @@ public class game_end : MonoBehaviour {
 				PlayerPrefs.SetInt ("m2_gameWin", gameWin);
 
 				if (Social.localUser.authenticated) {
-					// Checked only on the exact 100th and 500th wins, so a missed report is not
-					// repeated.
-					if (gameWin == 100 && PlayerPrefs.GetInt ("p_m2_ach_dedicated") != 1) {
+					// Checked from the 100th and 500th wins until a report succeeds, so a missed
+					// report is repeated.
+					if (gameWin >= 100 && PlayerPrefs.GetInt ("p_m2_ach_dedicated") != 1) {
 						Social.ReportProgress ("CgkIwvqqgNYKEAIQDQ", 100.0f, (bool success) => {
 							if (success) {
 								PlayerPrefs.SetInt ("p_m2_ach_dedicated", 1);
 							}
 						});
 					}
-					if (gameWin == 500 && PlayerPrefs.GetInt ("p_m2_ach_expert") != 1) {
+					if (gameWin >= 500 && PlayerPrefs.GetInt ("p_m2_ach_expert") != 1) {
 						Social.ReportProgress ("CgkIwvqqgNYKEAIQDg", 100.0f, (bool success) => {
 							if (success) {
 								PlayerPrefs.SetInt ("p_m2_ach_expert", 1);
@@ -243,14 +243,14 @@ public class game_end : MonoBehaviour {
 				PlayerPrefs.SetInt ("m1_gameWin", gameWin);
 
 				if (Social.localUser.authenticated) {
-					if (gameWin == 100 && PlayerPrefs.GetInt ("p_m1_ach_dedicated") != 1) {
+					if (gameWin >= 100 && PlayerPrefs.GetInt ("p_m1_ach_dedicated") != 1) {
 						Social.ReportProgress ("CgkIwvqqgNYKEAIQAw", 100.0f, (bool success) => {
 							if (success) {
 								PlayerPrefs.SetInt ("p_m1_ach_dedicated", 1);
 							}
 						});
 					}
-					if (gameWin == 500 && PlayerPrefs.GetInt ("p_m1_ach_expert") != 1) {
+					if (gameWin >= 500 && PlayerPrefs.GetInt ("p_m1_ach_expert") != 1) {
 						Social.ReportProgress ("CgkIwvqqgNYKEAIQBA", 100.0f, (bool success) => {
 							if (success) {
 								PlayerPrefs.SetInt ("p_m1_ach_expert", 1);
@@ -322,7 +322,7 @@ public class game_end : MonoBehaviour {
 		float dividedTotalPlay = numberTotalPlay / 100.0f;
 		float expertise;
 		if (mainGame.GetComponent<main_game_play>().getGameMode() == 1) {
-			expertise = PlayerPrefs.GetInt ("m2_expertise", 0);
+			expertise = PlayerPrefs.GetFloat ("m2_expertise", 0);
 			Debug.Log ("EXPERTISE >>> " + expertise);
 			
 			// The cast truncates, so any average below 7.0 gives full expertise.
@@ -334,9 +334,9 @@ public class game_end : MonoBehaviour {
 				PlayerPrefs.SetFloat ("m2_expertise", 
 						100 - (PlayerPrefs.GetFloat ("m2_turnAverage", 0) - 6) * 100 / 6);
 			}
-			Debug.Log ("EXPERTISE2 >>> " + PlayerPrefs.GetInt ("m2_expertise"));
+			Debug.Log ("EXPERTISE2 >>> " + PlayerPrefs.GetFloat ("m2_expertise"));
 		} else {
-			expertise = PlayerPrefs.GetInt ("m1_expertise", 0);
+			expertise = PlayerPrefs.GetFloat ("m1_expertise", 0);
 			Debug.Log ("EXPERTISE >>> " + expertise);
 			
 			if ((int)PlayerPrefs.GetFloat ("m1_turnAverage", 0) <= 6) { 
@@ -345,7 +345,7 @@ public class game_end : MonoBehaviour {
 				PlayerPrefs.SetFloat ("m1_expertise", 
 						100 - (PlayerPrefs.GetFloat ("m1_turnAverage", 0) - 6) * 100 / 6);
 			}
-			Debug.Log ("EXPERTISE2 >>> " + PlayerPrefs.GetInt ("m1_expertise"));
+			Debug.Log ("EXPERTISE2 >>> " + PlayerPrefs.GetFloat ("m1_expertise"));
 		}
 			
 		
@@ -401,7 +401,7 @@ public class game_end : MonoBehaviour {
 		setTargetNumber(i,11);
 
 		//rate stars
-		if ((PlayerPrefs.GetInt ("m1_gameWin", 0) % 4 == 3) &&
+		if ((PlayerPrefs.GetInt (mainGame.GetComponent<main_game_play>().getGameMode() == 1 ? "m2_gameWin" : "m1_gameWin", 0) % 4 == 3) &&
 				 (PlayerPrefs.GetInt ("m1_gameRated") != 1)) 
 		{
 			rateAppObj_text.SetActive (true);

@@ -101,13 +101,13 @@ public class p3_game_end : MonoBehaviour {
 		Debug.Log ("TOTAL PLAY >>> " + PlayerPrefs.GetInt("m3_numberOfTotalPlay").ToString());
 
 		//play achievements beginner unlocked at 10 play number
-		if (Social.localUser.authenticated && playNumber == 10 && PlayerPrefs.GetInt("p_m3_ach_beginner") != 1)
+		if (Social.localUser.authenticated && playNumber >= 10 && PlayerPrefs.GetInt("p_m3_ach_beginner") != 1)
 		{
 			Social.ReportProgress("ACHIEVEMENT_ID_BEGINNER", 100.0f, (bool success) => {
 				if (success)
 				{
-					// The local flag is set only after a successful report, which stops a
-					// duplicate report at the same count.
+					// The local flag is set only after a successful report, so an achievement
+					// missed while signed out or failed is reported after a later game.
 					PlayerPrefs.SetInt("p_m3_ach_beginner",1);			
 				}
 			});
@@ -121,7 +121,7 @@ public class p3_game_end : MonoBehaviour {
 			if (Social.localUser.authenticated) 
 			{
 				//play achievement dedicated has been unlocked for winning 100 game
-				if (gameWin == 100 && PlayerPrefs.GetInt("p_m3_ach_dedicated") != 1)
+				if (gameWin >= 100 && PlayerPrefs.GetInt("p_m3_ach_dedicated") != 1)
 				{
 					Social.ReportProgress("ACHIEVEMENT_ID_DEDICATED", 100.0f, (bool success) => {
 						if (success)
@@ -133,7 +133,7 @@ public class p3_game_end : MonoBehaviour {
 				
 				
 				//play achievement expert has been unlocked for winning 500 game
-				if (gameWin == 500 && PlayerPrefs.GetInt("p_m3_ach_expert") != 1)
+				if (gameWin >= 500 && PlayerPrefs.GetInt("p_m3_ach_expert") != 1)
 				{
 					Social.ReportProgress("ACHIEVEMENT_ID_EXPERT", 100.0f, (bool success) => {
 						if (success)
@@ -157,9 +157,8 @@ public class p3_game_end : MonoBehaviour {
 		PlayerPrefs.SetFloat ("m3_turnAverage", turnAverage);
 		Debug.Log ("TURN AVERAGE: " + PlayerPrefs.GetFloat ("m3_turnAverage").ToString ());
 
-		// Expertise is written with SetFloat but read here with GetInt, so the logged value does
-		// not reflect the stored float.
-		float expScore = PlayerPrefs.GetInt ("m3_expertise");
+		// Expertise is written with SetFloat and read back with GetFloat.
+		float expScore = PlayerPrefs.GetFloat ("m3_expertise");
 		Debug.Log ("EXPERTISE >>> " + expScore.ToString());
 		
 		// The cast truncates, so any average below 7.0 (for example 6.9) still gives full
@@ -175,7 +174,7 @@ public class p3_game_end : MonoBehaviour {
 			PlayerPrefs.SetFloat ("m3_expertise", (100.0f - ((PlayerPrefs.GetFloat ("m3_turnAverage")-6.0f)*100.0f/6.0f)));		
 		}
 		
-		Debug.Log ("EXPERTISE2 >>> " + PlayerPrefs.GetInt("m3_expertise").ToString());
+		Debug.Log ("EXPERTISE2 >>> " + PlayerPrefs.GetFloat("m3_expertise").ToString());
 		
 		Debug.Log ("UPDATE DATA 1");
 		statTotalGame.GetComponent<p3_stats_totalplay>().updateTotalPlay();

@@ -193,7 +193,7 @@ public class submit_estimation : MonoBehaviour {
 								if (PlayerPrefs.GetInt ("p_m1_ach_wishluck") == 3) {
 										Social.ReportProgress (plus4_scoreboard1.achievement_wish_luck, 100.0f, (bool success) => {
 												if (success) {
-														PlayerPrefs.SetInt ("p_m1_ach_zerozero", 4);
+														PlayerPrefs.SetInt ("p_m1_ach_wishluck", 4);
 						
 												}
 										});

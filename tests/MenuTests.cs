@@ -45,11 +45,13 @@ public class MenuTests
 		Assert.True(Play.Printed("Play Games leaderboard CgkIwvqqgNYKEAIQAA: no score"));
 
 		Play.Do("click start_new_game", "wait 40");
+		// The tenth game was played signed out: the beginner achievement goes with the eleventh.
+		PlayerPrefs.SetInt("m1_numberOfTotalPlay", 10);
 		Play.Win();
 		string score = Play.Text("success_score");
 		Play.Do("click exit", "click open_achievements", "click open_leaderboard1", "click open_leaderboard2");
 		Assert.True(Play.Printed("Play Games leaderboard CgkIwvqqgNYKEAIQAA: best score " + score));
-		Assert.True(Play.Printed("Play Games achievements: ACHIEVEMENT_ID_FAST_PLAYER 100%"));
+		Assert.True(Play.Printed("Play Games achievements: ACHIEVEMENT_ID_FAST_PLAYER 100%, CgkIwvqqgNYKEAIQAg 100%"));
 		Assert.True(Play.Printed("Play Games leaderboard CgkIwvqqgNYKEAIQCQ: no score"));
 	}
 

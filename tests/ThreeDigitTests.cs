@@ -27,6 +27,8 @@ public class ThreeDigitTests
 		Assert.Equal("ALREADY TRIED", Play.Text("errorText"));
 		Play.Do("click errorClose");
 
+		// The tenth game was played signed out: the beginner achievement goes with the eleventh.
+		PlayerPrefs.SetInt("m3_numberOfTotalPlay", 10);
 		Play.Win();
 		Assert.Equal("historytext02", Engine.Objects.Last(o => o.name.StartsWith("historytext") && Play.Shown(o.name)).name);
 		Assert.Equal("sucs", Play.Sprite("resultimage"));
@@ -38,8 +40,9 @@ public class ThreeDigitTests
 		Assert.Equal("1", Play.Text("stat_playwin"));
 		Assert.Equal(1, PlayerPrefs.GetInt("m3_gameWin"));
 
-		Play.Do("click exit", "click open_leaderboard3");
+		Play.Do("click exit", "click open_leaderboard3", "click open_achievements");
 		Assert.True(Play.Printed("Play Games leaderboard LEADERBOARD_ID_3: best score " + score));
+		Assert.True(Play.Printed("ACHIEVEMENT_ID_BEGINNER 100%"));
 	}
 
 	[Fact]
