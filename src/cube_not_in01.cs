@@ -67,10 +67,12 @@ public class cube_not_in01 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This switches the renderer, which gates the toggling in Update.
+	/// This switches the renderer, which gates the toggling in Update, and this component, so that
+	/// Update runs while it is shown.
 	/// </summary>
 	public void setVisible(bool newSet) {
 		GetComponent<Renderer>().enabled = newSet;
+		this.enabled = newSet;
 	}
 
 	public bool getVisibility()

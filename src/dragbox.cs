@@ -73,6 +73,7 @@ public class dragbox : MonoBehaviour {
 		// position for the tap test below.
 		if (Time.time - t0 > 0.1f) {
 			GetComponentInChildren<cube_not_in> ().setVisible(false);
+			cubeOptionState = false;
 
 			Vector3 touchPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);	// z is how for forward/backward from camera your object is
 			Vector3 _position = Camera.main.ScreenToWorldPoint(touchPosition);

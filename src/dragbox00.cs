@@ -72,6 +72,7 @@ public class dragbox00 : MonoBehaviour {
 		// moves it and OnMouseUp can treat it as a mark toggle.
 		if((Time.time - t0) > 0.1f){
 			GetComponentInChildren<cube_not_in>().setVisible(false);
+			cubeOptionState = false;
 			// The z of 9 is the distance in front of the camera at which the pointer is turned
 			// into a world point.
 			Vector3 mousePosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
@@ -89,6 +90,12 @@ public class dragbox00 : MonoBehaviour {
 		if((Time.time - t0) <= 0.1f){
 			transform.position = OriginalPosition;
 			timeState = false;
+			// The cube goes home, so the slot that holds its digit is freed.
+			mainGame = GameObject.FindWithTag("mainGame");
+			mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 			if(!cubeOptionState){
 				GetComponentInChildren<cube_not_in>().setVisible(true);
 				cubeOptionState = true;
@@ -162,8 +169,8 @@ public class dragbox00 : MonoBehaviour {
 			// Slots are tried in order 1 to 4, and the first free slot under the cube wins, so a
 			// cube covering slots 1 and 2 goes to slot 1 when it is free.
 			if(!stateSlot1Local && slot1Name == "slot1"){
-				// A zero cube dropped on a free slot 1 only goes home; the else branch below is
-				// not reached, so no slots are cleared.
+				// A zero cube dropped on a free slot 1 goes home, and the slot it came from is
+				// freed; the else branch below is not reached.
 				if(int.Parse(tag.Substring(4,1).ToString()) > 0){
 					// z is fixed at -2 so the placed cube sits in front of the slot rather than at
 					// the slot's own depth.
@@ -171,12 +178,12 @@ public class dragbox00 : MonoBehaviour {
 					transform.position = slot1Pos;
 					cubeInBox = 1;
 					
-					// Placing a cube marks only this slot as taken and marks the other three free,
-					// so only the latest placed slot counts as occupied.
+					// Placing a cube marks this slot as taken and frees only the slot that held this
+					// cube's digit, so the other placed cubes keep their slots.
 					mainGame.GetComponent<main_game_play>().setStateSlot1(true);
-					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
-					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
-					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 					
 					stateSlot1Local = mainGame.GetComponent<main_game_play>().getStateSlot1();
 					
@@ -189,6 +196,10 @@ public class dragbox00 : MonoBehaviour {
 					mainGame.GetComponent<main_game_play>().setValueSlot(1,int.Parse(tag.Substring(4,1).ToString()));
 				}else{
 					transform.position = OriginalPosition;
+					mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 				}
 				
 			}else if(!stateSlot2Local && slot2Name == "slot2"){
@@ -196,10 +207,10 @@ public class dragbox00 : MonoBehaviour {
 				transform.position = slot2Pos;
 				cubeInBox = 2;
 
-				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
 				mainGame.GetComponent<main_game_play>().setStateSlot2(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot3(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot4(false);				
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 				
 				stateSlot2Local = mainGame.GetComponent<main_game_play>().getStateSlot2();
 				
@@ -213,10 +224,10 @@ public class dragbox00 : MonoBehaviour {
 				transform.position = slot3Pos;
 				cubeInBox = 3;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot2(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
 				mainGame.GetComponent<main_game_play>().setStateSlot3(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot4(false);				
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 				
 							
 				stateSlot3Local = mainGame.GetComponent<main_game_play>().getStateSlot3();
@@ -231,9 +242,9 @@ public class dragbox00 : MonoBehaviour {
 				transform.position = slot4Pos;
 				cubeInBox = 4;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot2(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot3(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
 				mainGame.GetComponent<main_game_play>().setStateSlot4(true);				
 				
 				
@@ -246,8 +257,7 @@ public class dragbox00 : MonoBehaviour {
 				
 			}else{
 				// Reached when no free slot is under the cube, including a drop onto a taken slot.
-				// Every taken slot is cleared to free with value 0, not just the one this cube was
-				// in.
+				// Only the taken slot that holds this cube's digit is cleared to free with value 0.
 				transform.position = OriginalPosition;
 				
 				
@@ -260,7 +270,7 @@ public class dragbox00 : MonoBehaviour {
 				Debug.Log("stateSlot4 FINAL = " + stateSlot4Local);
 				
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot1()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot1(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(1,0);
 					// The mark is hidden and reset here, so a cleared cube starts its next tap
@@ -269,21 +279,21 @@ public class dragbox00 : MonoBehaviour {
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot2()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(2,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot3()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(3,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot4()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(4,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);

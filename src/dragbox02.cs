@@ -67,6 +67,7 @@ public class dragbox02 : MonoBehaviour {
 		// moves it.
 		if((Time.time - t0) > 0.1f){
 			GetComponentInChildren<cube_not_in>().setVisible(false);
+			cubeOptionState = false;
 			Vector3 mousePosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
 			Vector3 objPosition = Camera.main.ScreenToWorldPoint(mousePosition);
 			transform.position = objPosition;
@@ -81,6 +82,12 @@ public class dragbox02 : MonoBehaviour {
 		if((Time.time - t0) <= 0.1f){
 			transform.position = OriginalPosition;
 			timeState = false;
+			// The cube goes home, so the slot that holds its digit is freed.
+			mainGame = GameObject.FindWithTag("mainGame");
+			mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 			if(!cubeOptionState){
 				GetComponentInChildren<cube_not_in>().setVisible(true);
 				cubeOptionState = true;
@@ -149,17 +156,17 @@ public class dragbox02 : MonoBehaviour {
 			
 			// Slots are tried in order 1 to 4, and the first free slot under the cube wins.
 			if(!stateSlot1Local && slot1Name == "slot1"){
-				// A zero cube dropped on a free slot 1 only goes home; no slots are cleared.
+				// A zero cube dropped on a free slot 1 goes home, and the slot it came from is freed.
 				if(int.Parse(tag.Substring(4,1).ToString()) > 0){
 					slot1Pos.z = -2.0f;
 					transform.position = slot1Pos;
 					cubeInBox = 1;
 					
-					// Placing a cube marks only this slot as taken and marks the other three free.
+					// Placing a cube marks this slot as taken and frees only the slot that held this cube's digit.
 					mainGame.GetComponent<main_game_play>().setStateSlot1(true);
-					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
-					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
-					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 					
 					stateSlot1Local = mainGame.GetComponent<main_game_play>().getStateSlot1();
 					
@@ -171,6 +178,10 @@ public class dragbox02 : MonoBehaviour {
 					mainGame.GetComponent<main_game_play>().setValueSlot(1,int.Parse(tag.Substring(4,1).ToString()));
 				}else{
 					transform.position = OriginalPosition;
+					mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 				}
 				
 			}else if(!stateSlot2Local && slot2Name == "slot2"){
@@ -178,10 +189,10 @@ public class dragbox02 : MonoBehaviour {
 				transform.position = slot2Pos;
 				cubeInBox = 2;
 
-				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
 				mainGame.GetComponent<main_game_play>().setStateSlot2(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot3(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot4(false);				
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 				
 				stateSlot2Local = mainGame.GetComponent<main_game_play>().getStateSlot2();
 				
@@ -195,10 +206,10 @@ public class dragbox02 : MonoBehaviour {
 				transform.position = slot3Pos;
 				cubeInBox = 3;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot2(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
 				mainGame.GetComponent<main_game_play>().setStateSlot3(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot4(false);				
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
 				
 							
 				stateSlot3Local = mainGame.GetComponent<main_game_play>().getStateSlot3();
@@ -213,9 +224,9 @@ public class dragbox02 : MonoBehaviour {
 				transform.position = slot4Pos;
 				cubeInBox = 4;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot2(false);
-				mainGame.GetComponent<main_game_play>().setStateSlot3(false);
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
 				mainGame.GetComponent<main_game_play>().setStateSlot4(true);				
 				
 				
@@ -239,28 +250,28 @@ public class dragbox02 : MonoBehaviour {
 				Debug.Log("stateSlot4 FINAL = " + stateSlot4Local);
 				
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot1()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot1(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(1,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot2()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(2,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot3()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(3,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot4()){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) == int.Parse(tag.Substring(4,1).ToString())){
 					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(4,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);

@@ -40,6 +40,7 @@ public class p3_dragbox : MonoBehaviour {
 		// Within the first 0.1 s the cube does not move, so a quick tap leaves it where it is.
 		if (Time.time - t0 > 0.1f) {
 			GetComponentInChildren<cube_not_in> ().setVisible(false);
+			cubeOptionState = false;
 
 			Vector3 touchPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
 			transform.position = Camera.main.ScreenToWorldPoint(touchPosition);
