@@ -10,10 +10,10 @@ public class m1_expertise : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		int totalPlay = (int)PlayerPrefs.GetFloat("m1_expertise");
+		int expertise = (int)PlayerPrefs.GetFloat("m1_expertise");
 		
 		UItxtBestScore = GetComponent<Text>();
-		UItxtBestScore.text = "%" + totalPlay.ToString();
+		UItxtBestScore.text = "%" + expertise.ToString();
 	}
 	
 	// Update is called once per frame

@@ -10,10 +10,10 @@ public class m3_averageturn : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		float totalWin = PlayerPrefs.GetFloat("m3_turnAverage");
+		float turnAverage = PlayerPrefs.GetFloat("m3_turnAverage");
 
 		UItxtBestScore = GetComponent<Text>();
-		UItxtBestScore.text = totalWin.ToString("0.00");
+		UItxtBestScore.text = turnAverage.ToString("0.00");
 	}
 	
 	// Update is called once per frame

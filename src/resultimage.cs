@@ -7,7 +7,7 @@ public class resultimage : MonoBehaviour {
 	public Sprite sucs;
 	public Sprite fail;
 
-	private SpriteRenderer resultIage;
+	private SpriteRenderer resultImage;
 
 	// Use this for initialization
 	void Start () 
@@ -26,13 +26,13 @@ public class resultimage : MonoBehaviour {
 
 		// Fetched here rather than in Start, because showResult may run before Start on a newly
 		// activated object.
-		resultIage = gameObject.GetComponent<SpriteRenderer> ();
+		resultImage = gameObject.GetComponent<SpriteRenderer> ();
 
 		if (result == true)
 		{
-			resultIage.sprite = sucs;
+			resultImage.sprite = sucs;
 		} else {
-			resultIage.sprite = fail;
+			resultImage.sprite = fail;
 		}
 
 	}
