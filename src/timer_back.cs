@@ -139,8 +139,8 @@ public class timer_back : MonoBehaviour {
 		
 		plus = 0;
 		minus = 0;
-		int tmp_target = mainGame.GetComponent<main_game_play>().getTargetNumber(); 
-		int tmp_estimation = mainGame.GetComponent<main_game_play>().getEstimationNumber(); 
+		int target = mainGame.GetComponent<main_game_play>().getTargetNumber(); 
+		int estimation = mainGame.GetComponent<main_game_play>().getEstimationNumber(); 
 		
 		//	EMPTY BOX ESTIMATION CHECK
 		bool slot1 = mainGame.GetComponent<main_game_play>().getStateSlot1(); 
@@ -154,31 +154,31 @@ public class timer_back : MonoBehaviour {
 			//just make not matched
 			//	In order to still run this code without return;
 
-			tmp_estimation = 9999;
+			estimation = 9999;
 		}
 		
 		turn = mainGame.GetComponent<main_game_play>().getTurnNumber ();
 		Debug.Log ("Turn For Estimation Check : " + turn);
 		
-		Debug.Log ("ESTIMATION before DUPLICATION CHECK : " + tmp_estimation); 
+		Debug.Log ("ESTIMATION before DUPLICATION CHECK : " + estimation); 
 		
 		
-		Debug.Log ("TARGET NUMBER >> " + tmp_target + " AND ESTMATION NUMBER >> " + tmp_estimation);
+		Debug.Log ("TARGET NUMBER >> " + target + " AND ESTMATION NUMBER >> " + estimation);
 		
 		for (int i = 0; i < 4; i++) {
 			
-			value_e = tmp_estimation.ToString().Substring(i, 1);
+			value_e = estimation.ToString().Substring(i, 1);
 			
 			digit_e = i+1;
 			
 			
 			for (int j = 0; j < 4; j++) {
 				
-				value_t = tmp_target.ToString().Substring(j, 1);
+				value_t = target.ToString().Substring(j, 1);
 				
 				digit_t = j+1;
 				
-				if (value_e == value_t && tmp_estimation != 9999) {
+				if (value_e == value_t && estimation != 9999) {
 					if (digit_e == digit_t) {
 						plus++;
 					} else {
@@ -226,10 +226,10 @@ public class timer_back : MonoBehaviour {
 		
 		historyText = GameObject.FindWithTag ("historytext01");
 		string str;
-		if (tmp_estimation == 9999) {
+		if (estimation == 9999) {
 			str = "  MISSED";
 		} else {
-			str = tmp_estimation.ToString () + ": +" + plus.ToString () + " -" + minus.ToString ();
+			str = estimation.ToString () + ": +" + plus.ToString () + " -" + minus.ToString ();
 		}
 		
 		historyText.GetComponent<history_text>().setVisible(str);
@@ -241,40 +241,40 @@ public class timer_back : MonoBehaviour {
 		switch (turn) {
 			
 		case 0:
-			strHistory01 = tmp_estimation.ToString();
+			strHistory01 = estimation.ToString();
 			break;
 		case 1:
-			strHistory02 = tmp_estimation.ToString();
+			strHistory02 = estimation.ToString();
 			break;
 		case 2:
-			strHistory03 = tmp_estimation.ToString();
+			strHistory03 = estimation.ToString();
 			break;
 		case 3:
-			strHistory04 = tmp_estimation.ToString();
+			strHistory04 = estimation.ToString();
 			break;
 		case 4:
-			strHistory05 = tmp_estimation.ToString();
+			strHistory05 = estimation.ToString();
 			break;
 		case 5:
-			strHistory06 = tmp_estimation.ToString();
+			strHistory06 = estimation.ToString();
 			break;
 		case 6:
-			strHistory07 = tmp_estimation.ToString();
+			strHistory07 = estimation.ToString();
 			break;
 		case 7:
-			strHistory08 = tmp_estimation.ToString();
+			strHistory08 = estimation.ToString();
 			break;
 		case 8:
-			strHistory09 = tmp_estimation.ToString();
+			strHistory09 = estimation.ToString();
 			break;
 		case 9:
-			strHistory10 = tmp_estimation.ToString();
+			strHistory10 = estimation.ToString();
 			break;
 		case 10:
-			strHistory11 = tmp_estimation.ToString();
+			strHistory11 = estimation.ToString();
 			break;
 		case 11:
-			strHistory12 = tmp_estimation.ToString();
+			strHistory12 = estimation.ToString();
 			break;
 		}
 	}
