@@ -85,7 +85,7 @@ public class dragbox : MonoBehaviour {
 
 		// The tag must be "cube" plus one digit: "cube7" gives "7". A shorter tag makes Substring
 		// throw.
-		thisCube = transform.tag.Substring(4, 1).ToString();
+		thisCube = transform.tag.Substring(4, 1);
 		// Looked up on every release, replacing any inspector value.
 		mainGame = GameObject.FindWithTag("mainGame");
 		valSlot1 = mainGame.GetComponent<main_game_play>().getValueSlot(1);
@@ -153,7 +153,7 @@ public class dragbox : MonoBehaviour {
 			string slot2col = string.Empty;
 			string slot3col = string.Empty;
 			string slot4col = string.Empty;
-			string myString = string.Empty;
+			string colliderTag = string.Empty;
 			
 			// The area covers the cube's own collider, which is itself among the hits; hence more
 			// than one hit is needed and the log subtracts one.
@@ -165,21 +165,21 @@ public class dragbox : MonoBehaviour {
 				
 				foreach (Collider2D collider in hitColliders)
 				{
-					Debug.Log("COLLIDER is >> " + collider.tag.ToString());
+					Debug.Log("COLLIDER is >> " + collider.tag);
 					// Only slot tags are recorded; a cube overlapping several slots records each
 					// of them.
-					if (collider.tag.ToString().Contains("slot"))
+					if (collider.tag.Contains("slot"))
 					{
-						myString = collider.tag.ToString();
+						colliderTag = collider.tag;
 						
-						if (myString == "slot1") {
-							slot1col = myString;
-						} else if (myString == "slot2") {
-							slot2col = myString;
-						} else if (myString == "slot3") {
-							slot3col = myString;
-						} else if (myString == "slot4") {
-							slot4col = myString;
+						if (colliderTag == "slot1") {
+							slot1col = colliderTag;
+						} else if (colliderTag == "slot2") {
+							slot2col = colliderTag;
+						} else if (colliderTag == "slot3") {
+							slot3col = colliderTag;
+						} else if (colliderTag == "slot4") {
+							slot4col = colliderTag;
 						}
 					}
 				}
@@ -233,18 +233,18 @@ public class dragbox : MonoBehaviour {
 
 			 // With several free slots overlapped, the lowest-numbered one wins.
 			 if (!stateSlot1Local && slot1col == "slot1") {
-				Debug.Log ("Slot1 Value = " + valSlot1.ToString() + ", thisCube = " + thisCube.ToString());
+				Debug.Log ("Slot1 Value = " + valSlot1.ToString() + ", thisCube = " + thisCube);
 				// Slot 1 refuses the 0 cube, which returns home; this path never puts 0 into slot
 				// 1.
-				if (int.Parse (transform.tag.Substring (4, 1).ToString ()) > 0) {
+				if (int.Parse (transform.tag.Substring (4, 1)) > 0) {
 					slot1Pos.z = -2;
 					transform.position = slot1Pos;
 					cubeInBox = 1;
 					mainGame.GetComponent<main_game_play> ().setStateSlot1 (true);
 					stateSlot1Local = mainGame.GetComponent<main_game_play> ().getStateSlot1 ();
 					Debug.Log ("stateSlot1 NEW = " + stateSlot1Local);
-					Debug.Log ("this OBJECT is " + transform.tag.ToString ());
-					mainGame.GetComponent<main_game_play> ().setValueSlot (1, int.Parse (transform.tag.Substring (4, 1).ToString ()));
+					Debug.Log ("this OBJECT is " + transform.tag);
+					mainGame.GetComponent<main_game_play> ().setValueSlot (1, int.Parse (transform.tag.Substring (4, 1)));
 				} else {
 					transform.position = OriginalPosition;
 				}
@@ -255,7 +255,7 @@ public class dragbox : MonoBehaviour {
 				mainGame.GetComponent<main_game_play> ().setStateSlot2 (true);
 				stateSlot2Local = mainGame.GetComponent<main_game_play> ().getStateSlot2 ();
 				Debug.Log ("stateSlot2 NEW = " + stateSlot2Local);
-				mainGame.GetComponent<main_game_play> ().setValueSlot (2, int.Parse (transform.tag.Substring (4, 1).ToString ()));
+				mainGame.GetComponent<main_game_play> ().setValueSlot (2, int.Parse (transform.tag.Substring (4, 1)));
 				
 			} else if (!stateSlot3Local && slot3col == "slot3") {
 				slot3Pos.z = -2;
@@ -270,7 +270,7 @@ public class dragbox : MonoBehaviour {
 				Debug.Log ("stateSlot2 NO CHANGE = " + stateSlot2Local);
 				Debug.Log ("stateSlot4 NO CHANGE = " + stateSlot4Local);
 				Debug.Log ("stateSlot3 NEW = " + stateSlot3Local);
-				mainGame.GetComponent<main_game_play> ().setValueSlot (3, int.Parse (transform.tag.Substring (4, 1).ToString ()));
+				mainGame.GetComponent<main_game_play> ().setValueSlot (3, int.Parse (transform.tag.Substring (4, 1)));
 				
 			} else if (!stateSlot4Local && slot4col == "slot4") {
 				slot4Pos.z = -2;
@@ -285,7 +285,7 @@ public class dragbox : MonoBehaviour {
 				Debug.Log ("stateSlot2 NO CHANGE = " + stateSlot2Local);
 				Debug.Log("stateSlot3 NO CHANGE = " + stateSlot3Local);
 				Debug.Log ("stateSlot4 NEW = " + stateSlot4Local);
-				mainGame.GetComponent<main_game_play> ().setValueSlot (4, int.Parse (transform.tag.Substring (4, 1).ToString ()));
+				mainGame.GetComponent<main_game_play> ().setValueSlot (4, int.Parse (transform.tag.Substring (4, 1)));
 				
 			} else {
 				transform.position = OriginalPosition;

@@ -92,10 +92,10 @@ public class dragbox00 : MonoBehaviour {
 			timeState = false;
 			// The cube goes home, so the slot that holds its digit is freed.
 			mainGame = GameObject.FindWithTag("mainGame");
-			mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-			mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-			mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-			mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+			mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+			mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+			mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 			if(!cubeOptionState){
 				GetComponentInChildren<cube_not_in>().setVisible(true);
 				cubeOptionState = true;
@@ -125,8 +125,8 @@ public class dragbox00 : MonoBehaviour {
 					Debug.Log("COLLIDER is >> " + col.tag);
 					// Any tag containing "slot" is considered, but only the four exact slot tags
 					// are recorded; several slots can be recorded at once.
-					if(col.tag.ToString().Contains("slot")){
-						slotNameCollider = col.tag.ToString();
+					if(col.tag.Contains("slot")){
+						slotNameCollider = col.tag;
 						if(slotNameCollider == "slot1"){
 							slot1Name = slotNameCollider;
 						}else if(slotNameCollider == "slot2"){
@@ -171,7 +171,7 @@ public class dragbox00 : MonoBehaviour {
 			if(!stateSlot1Local && slot1Name == "slot1"){
 				// A zero cube dropped on a free slot 1 goes home, and the slot it came from is
 				// freed; the else branch below is not reached.
-				if(int.Parse(tag.Substring(4,1).ToString()) > 0){
+				if(int.Parse(tag.Substring(4,1)) > 0){
 					// z is fixed at -2 so the placed cube sits in front of the slot rather than at
 					// the slot's own depth.
 					slot1Pos.z = -2.0f;
@@ -181,9 +181,9 @@ public class dragbox00 : MonoBehaviour {
 					// Placing a cube marks this slot as taken and frees only the slot that held this
 					// cube's digit, so the other placed cubes keep their slots.
 					mainGame.GetComponent<main_game_play>().setStateSlot1(true);
-					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 					
 					stateSlot1Local = mainGame.GetComponent<main_game_play>().getStateSlot1();
 					
@@ -193,13 +193,13 @@ public class dragbox00 : MonoBehaviour {
 					
 					
 					// Example: a tag whose fifth character is 7 stores 7 in slot 1.
-					mainGame.GetComponent<main_game_play>().setValueSlot(1,int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setValueSlot(1,int.Parse(tag.Substring(4,1)));
 				}else{
 					transform.position = OriginalPosition;
-					mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 				}
 				
 			}else if(!stateSlot2Local && slot2Name == "slot2"){
@@ -207,27 +207,27 @@ public class dragbox00 : MonoBehaviour {
 				transform.position = slot2Pos;
 				cubeInBox = 2;
 
-				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
 				mainGame.GetComponent<main_game_play>().setStateSlot2(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 				
 				stateSlot2Local = mainGame.GetComponent<main_game_play>().getStateSlot2();
 				
 				Debug.Log("stateSlot2 NEW = " + stateSlot2Local);
 				
 				
-				mainGame.GetComponent<main_game_play>().setValueSlot(2,int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setValueSlot(2,int.Parse(tag.Substring(4,1)));
 				
 			}else if(!stateSlot3Local && slot3Name == "slot3"){
 				slot3Pos.z = -2.0f;
 				transform.position = slot3Pos;
 				cubeInBox = 3;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
 				mainGame.GetComponent<main_game_play>().setStateSlot3(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 				
 							
 				stateSlot3Local = mainGame.GetComponent<main_game_play>().getStateSlot3();
@@ -235,16 +235,16 @@ public class dragbox00 : MonoBehaviour {
 				Debug.Log("stateSlot3 NEW = " + stateSlot3Local);
 				
 
-				mainGame.GetComponent<main_game_play>().setValueSlot(3,int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setValueSlot(3,int.Parse(tag.Substring(4,1)));
 				
 			}else if(!stateSlot4Local && slot4Name == "slot4"){
 				slot4Pos.z = -2.0f;
 				transform.position = slot4Pos;
 				cubeInBox = 4;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
 				mainGame.GetComponent<main_game_play>().setStateSlot4(true);				
 				
 				
@@ -253,7 +253,7 @@ public class dragbox00 : MonoBehaviour {
 				Debug.Log("stateSlot4 NEW = " + stateSlot4Local);
 				
 
-				mainGame.GetComponent<main_game_play>().setValueSlot(4,int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setValueSlot(4,int.Parse(tag.Substring(4,1)));
 				
 			}else{
 				// Reached when no free slot is under the cube, including a drop onto a taken slot.
@@ -270,7 +270,7 @@ public class dragbox00 : MonoBehaviour {
 				Debug.Log("stateSlot4 FINAL = " + stateSlot4Local);
 				
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot1(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(1,0);
 					// The mark is hidden and reset here, so a cleared cube starts its next tap
@@ -279,21 +279,21 @@ public class dragbox00 : MonoBehaviour {
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(2,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(3,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(4,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);

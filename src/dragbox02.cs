@@ -84,10 +84,10 @@ public class dragbox02 : MonoBehaviour {
 			timeState = false;
 			// The cube goes home, so the slot that holds its digit is freed.
 			mainGame = GameObject.FindWithTag("mainGame");
-			mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-			mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-			mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-			mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+			mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+			mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+			mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+			mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 			if(!cubeOptionState){
 				GetComponentInChildren<cube_not_in>().setVisible(true);
 				cubeOptionState = true;
@@ -115,8 +115,8 @@ public class dragbox02 : MonoBehaviour {
 				Debug.Log( string.Format("Found {0} overlapping object(s)", colliders.Length - 1) );
 				foreach(Collider2D col in colliders){
 					Debug.Log("COLLIDER is >> " + col.tag);
-					if(col.tag.ToString().Contains("slot")){
-						slotNameCollider = col.tag.ToString();
+					if(col.tag.Contains("slot")){
+						slotNameCollider = col.tag;
 						if(slotNameCollider == "slot1"){
 							slot1Name = slotNameCollider;
 						}else if(slotNameCollider == "slot2"){
@@ -157,16 +157,16 @@ public class dragbox02 : MonoBehaviour {
 			// Slots are tried in order 1 to 4, and the first free slot under the cube wins.
 			if(!stateSlot1Local && slot1Name == "slot1"){
 				// A zero cube dropped on a free slot 1 goes home, and the slot it came from is freed.
-				if(int.Parse(tag.Substring(4,1).ToString()) > 0){
+				if(int.Parse(tag.Substring(4,1)) > 0){
 					slot1Pos.z = -2.0f;
 					transform.position = slot1Pos;
 					cubeInBox = 1;
 					
 					// Placing a cube marks this slot as taken and frees only the slot that held this cube's digit.
 					mainGame.GetComponent<main_game_play>().setStateSlot1(true);
-					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 					
 					stateSlot1Local = mainGame.GetComponent<main_game_play>().getStateSlot1();
 					
@@ -175,13 +175,13 @@ public class dragbox02 : MonoBehaviour {
 					Debug.Log("this OBJECT is " + tag);
 					
 					
-					mainGame.GetComponent<main_game_play>().setValueSlot(1,int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setValueSlot(1,int.Parse(tag.Substring(4,1)));
 				}else{
 					transform.position = OriginalPosition;
-					mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+					mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+					mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 				}
 				
 			}else if(!stateSlot2Local && slot2Name == "slot2"){
@@ -189,27 +189,27 @@ public class dragbox02 : MonoBehaviour {
 				transform.position = slot2Pos;
 				cubeInBox = 2;
 
-				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
 				mainGame.GetComponent<main_game_play>().setStateSlot2(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 				
 				stateSlot2Local = mainGame.GetComponent<main_game_play>().getStateSlot2();
 				
 				Debug.Log("stateSlot2 NEW = " + stateSlot2Local);
 				
 				
-				mainGame.GetComponent<main_game_play>().setValueSlot(2,int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setValueSlot(2,int.Parse(tag.Substring(4,1)));
 				
 			}else if(!stateSlot3Local && slot3Name == "slot3"){
 				slot3Pos.z = -2.0f;
 				transform.position = slot3Pos;
 				cubeInBox = 3;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
 				mainGame.GetComponent<main_game_play>().setStateSlot3(true);
-				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot4(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) != int.Parse(tag.Substring(4,1)));
 				
 							
 				stateSlot3Local = mainGame.GetComponent<main_game_play>().getStateSlot3();
@@ -217,16 +217,16 @@ public class dragbox02 : MonoBehaviour {
 				Debug.Log("stateSlot3 NEW = " + stateSlot3Local);
 				
 
-				mainGame.GetComponent<main_game_play>().setValueSlot(3,int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setValueSlot(3,int.Parse(tag.Substring(4,1)));
 				
 			}else if(!stateSlot4Local && slot4Name == "slot4"){
 				slot4Pos.z = -2.0f;
 				transform.position = slot4Pos;
 				cubeInBox = 4;
 				
-				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1).ToString()));
-				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setStateSlot1(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot2(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) != int.Parse(tag.Substring(4,1)));
+				mainGame.GetComponent<main_game_play>().setStateSlot3(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) != int.Parse(tag.Substring(4,1)));
 				mainGame.GetComponent<main_game_play>().setStateSlot4(true);				
 				
 				
@@ -235,7 +235,7 @@ public class dragbox02 : MonoBehaviour {
 				Debug.Log("stateSlot4 NEW = " + stateSlot4Local);
 				
 
-				mainGame.GetComponent<main_game_play>().setValueSlot(4,int.Parse(tag.Substring(4,1).ToString()));
+				mainGame.GetComponent<main_game_play>().setValueSlot(4,int.Parse(tag.Substring(4,1)));
 				
 			}else{
 				transform.position = OriginalPosition;
@@ -250,28 +250,28 @@ public class dragbox02 : MonoBehaviour {
 				Debug.Log("stateSlot4 FINAL = " + stateSlot4Local);
 				
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot1() && mainGame.GetComponent<main_game_play>().getValueSlot(1) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot1(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(1,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot2() && mainGame.GetComponent<main_game_play>().getValueSlot(2) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot2(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(2,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot3() && mainGame.GetComponent<main_game_play>().getValueSlot(3) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot3(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(3,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
 					cubeOptionState = false;
 				}
 				
-				if(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) == int.Parse(tag.Substring(4,1).ToString())){
+				if(mainGame.GetComponent<main_game_play>().getStateSlot4() && mainGame.GetComponent<main_game_play>().getValueSlot(4) == int.Parse(tag.Substring(4,1))){
 					mainGame.GetComponent<main_game_play>().setStateSlot4(false);
 					mainGame.GetComponent<main_game_play>().setValueSlot(4,0);
 					GetComponentInChildren<cube_not_in>().setVisible(false);
