@@ -76,8 +76,7 @@ public class dragbox : MonoBehaviour {
 			cubeOptionState = false;
 
 			Vector3 touchPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);	// z is how for forward/backward from camera your object is
-			Vector3 _position = Camera.main.ScreenToWorldPoint(touchPosition);
-			transform.position = _position;
+			transform.position = Camera.main.ScreenToWorldPoint(touchPosition);
 		}
 	}
 
@@ -332,9 +331,7 @@ public class dragbox : MonoBehaviour {
 				Debug.Log ("stateSlot4 FINAL AFTER = " + stateSlot4Local);
 			}
 			
-			// Read only for the log.
-			string myEstimationNumber = mainGame.GetComponent<main_game_play>().getEstimationNumber().ToString();
-			Debug.Log("FINAL NUMBER = " + myEstimationNumber);
+			Debug.Log("FINAL NUMBER = " + mainGame.GetComponent<main_game_play>().getEstimationNumber());
 		}
 		// Cleared so the next press starts timing afresh in OnMouseDrag.
 		t0 = 0f;

@@ -76,8 +76,7 @@ public class dragbox00 : MonoBehaviour {
 			// The z of 9 is the distance in front of the camera at which the pointer is turned
 			// into a world point.
 			Vector3 mousePosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
-			Vector3 objPosition = Camera.main.ScreenToWorldPoint(mousePosition);
-			transform.position = objPosition;
+			transform.position = Camera.main.ScreenToWorldPoint(mousePosition);
 		}
 		
 	}
@@ -302,9 +301,7 @@ public class dragbox00 : MonoBehaviour {
 			}
 				
 			// Read after the slot updates so the logged number reflects this drop.
-			string finalNumber = mainGame.GetComponent<main_game_play>().getEstimationNumber().ToString();
-			
-			Debug.Log("FINAL NUMBER = " + finalNumber);
+			Debug.Log("FINAL NUMBER = " + mainGame.GetComponent<main_game_play>().getEstimationNumber());
 			
 			
 		}

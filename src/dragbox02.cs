@@ -69,8 +69,7 @@ public class dragbox02 : MonoBehaviour {
 			GetComponentInChildren<cube_not_in>().setVisible(false);
 			cubeOptionState = false;
 			Vector3 mousePosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
-			Vector3 objPosition = Camera.main.ScreenToWorldPoint(mousePosition);
-			transform.position = objPosition;
+			transform.position = Camera.main.ScreenToWorldPoint(mousePosition);
 		}
 		
 	}
@@ -279,9 +278,7 @@ public class dragbox02 : MonoBehaviour {
 				}
 			}
 				
-			string finalNumber = mainGame.GetComponent<main_game_play>().getEstimationNumber().ToString();
-			
-			Debug.Log("FINAL NUMBER = " + finalNumber);
+			Debug.Log("FINAL NUMBER = " + mainGame.GetComponent<main_game_play>().getEstimationNumber());
 			
 			
 		}

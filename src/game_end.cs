@@ -72,8 +72,6 @@ public class game_end : MonoBehaviour {
 	public void openGameEnd() 
 	{
 		
-		int i = 0;
-		
 		Debug.Log("ENDSCREEN 1");
 		
 		// Pulls the panel forward to z = -5 so it draws in front of the board.
@@ -318,8 +316,6 @@ public class game_end : MonoBehaviour {
 		}
 		
 		//get expertise
-		float dividedTotalScore = totalScore / 100.0f;
-		float dividedTotalPlay = numberTotalPlay / 100.0f;
 		float expertise;
 		if (mainGame.GetComponent<main_game_play>().getGameMode() == 1) {
 			expertise = PlayerPrefs.GetFloat ("m2_expertise", 0);
@@ -388,17 +384,13 @@ public class game_end : MonoBehaviour {
 
 		// Target digits 1 to 4 go to children 8 to 11 of this object, so the child order in the
 		// hierarchy matters.
-		i = mainGame.GetComponent<main_game_play>().getTargetNumberDigits(1);
-		setTargetNumber(i,8);
+		setTargetNumber(mainGame.GetComponent<main_game_play>().getTargetNumberDigits(1), 8);
 		
-		i = mainGame.GetComponent<main_game_play>().getTargetNumberDigits(2);
-		setTargetNumber(i,9);
+		setTargetNumber(mainGame.GetComponent<main_game_play>().getTargetNumberDigits(2), 9);
 		
-		i = mainGame.GetComponent<main_game_play>().getTargetNumberDigits(3);
-		setTargetNumber(i,10);
+		setTargetNumber(mainGame.GetComponent<main_game_play>().getTargetNumberDigits(3), 10);
 		
-		i = mainGame.GetComponent<main_game_play>().getTargetNumberDigits(4);
-		setTargetNumber(i,11);
+		setTargetNumber(mainGame.GetComponent<main_game_play>().getTargetNumberDigits(4), 11);
 
 		//rate stars
 		if ((PlayerPrefs.GetInt (mainGame.GetComponent<main_game_play>().getGameMode() == 1 ? "m2_gameWin" : "m1_gameWin", 0) % 4 == 3) &&

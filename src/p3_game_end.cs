@@ -57,7 +57,6 @@ public class p3_game_end : MonoBehaviour {
 
 	public void openGameEnd()
 	{
-		int targetDigit = 0;
 		Debug.Log ("ENDSCREEN 1");
 		// Moves the panel to z -5 so it renders in front of the board, keeping its saved x and y.
 		popupPos.z = -5f;
@@ -79,8 +78,7 @@ public class p3_game_end : MonoBehaviour {
 
 		// A PlayerPrefs key that is missing reads as 0, so the first round starts every total from
 		// zero.
-		int temptotalScore = PlayerPrefs.GetInt("m3_totalScore") + currentGameScore;
-		PlayerPrefs.SetInt("m3_totalScore", temptotalScore);
+		PlayerPrefs.SetInt("m3_totalScore", PlayerPrefs.GetInt("m3_totalScore") + currentGameScore);
 		Debug.Log ("ALL TIME SCORE >>> " + PlayerPrefs.GetInt("m3_totalScore").ToString());
 		int bestScoreValue = PlayerPrefs.GetInt ("m3_bestScore");
 		if (currentGameScore > bestScoreValue)
@@ -197,12 +195,9 @@ public class p3_game_end : MonoBehaviour {
 		successTimerTxtObj.GetComponent<success_time>().setSuccessTime (strTime);
 		// Digits 1 to 3 of the target number go to children 8, 9 and 10 of this object, so the
 		// child order must match.
-		targetDigit = mainGame.GetComponent<p3_main_game_play>().getTargetNumberDigits(1);
-        setTargetNumber(targetDigit,8);
-		targetDigit = mainGame.GetComponent<p3_main_game_play>().getTargetNumberDigits(2);
-        setTargetNumber(targetDigit,9);
-		targetDigit = mainGame.GetComponent<p3_main_game_play>().getTargetNumberDigits(3);
-        setTargetNumber(targetDigit,10);
+		setTargetNumber(mainGame.GetComponent<p3_main_game_play>().getTargetNumberDigits(1), 8);
+		setTargetNumber(mainGame.GetComponent<p3_main_game_play>().getTargetNumberDigits(2), 9);
+		setTargetNumber(mainGame.GetComponent<p3_main_game_play>().getTargetNumberDigits(3), 10);
 	}
 
 
